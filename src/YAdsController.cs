@@ -21,6 +21,11 @@ public class YAdsController : MonoBehaviour
     private static int rewardInsertRate = 100;
     private static int rewardVideoRate = 100;
 
+    /// <summary>
+    /// Address of the ad server that GetOpen asks for the rates.
+    /// </summary>
+    public string adServerUrl = "https://ads.example:8091";
+
     private string GameID;
     private string ChannelID;
 
@@ -164,7 +169,7 @@ public class YAdsController : MonoBehaviour
 
     IEnumerator GetOpen()
     {
-        string url = "https://ads.example:8091/apk/GetAds.aspx?gameid=" + GameID + "&channel=" + ChannelID + "&ver=" + 1;
+        string url = adServerUrl + "/apk/GetAds.aspx?gameid=" + GameID + "&channel=" + ChannelID + "&ver=" + 1;
         WWW w = new WWW(url);
 
         yield return w;
@@ -235,12 +240,12 @@ public class YAdsController : MonoBehaviour
     }
 
     /// <summary>
-    /// Random.Range(0, 100) with ints returns 0 to 99, so a rate of 100 or more always passes and a
-    /// rate of 0 still passes about 1 time in 100.
+    /// Random.Range(0, 100) with ints returns 0 to 99, so a rate of N passes N times in 100: 0
+    /// never, 100 or more always.
     /// </summary>
     public static bool Rate(int rate)
     {
-        return rate >= UnityEngine.Random.Range(0, 100);
+        return rate > UnityEngine.Random.Range(0, 100);
     }
 
     /// <summary>
