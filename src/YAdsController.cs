@@ -81,6 +81,8 @@ public class YAdsController : MonoBehaviour
         AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
         jo.Call<string>("ShowToast", message);
+        jo.Dispose();
+        jc.Dispose();
         Debug.Log("YAdsController ShowToast " + message);
     }
 
@@ -91,6 +93,8 @@ public class YAdsController : MonoBehaviour
         AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
         jo.Call("quit");
+        jo.Dispose();
+        jc.Dispose();
     }
 
     public static void ShowInsert(int type, string desc)
@@ -114,6 +118,8 @@ public class YAdsController : MonoBehaviour
         {
             jo.Call<string>("showChap", 0);
         }
+        jo.Dispose();
+        jc.Dispose();
     }
 
     public static void ShowVideo(int type, string desc)
@@ -128,6 +134,8 @@ public class YAdsController : MonoBehaviour
         AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
         jo.Call<string>("showReward", 0);
+        jo.Dispose();
+        jc.Dispose();
     }
 
     public static void ShowBanner()
@@ -143,6 +151,8 @@ public class YAdsController : MonoBehaviour
         AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
         jo.Call<string>("showBanner", 0);
+        jo.Dispose();
+        jc.Dispose();
 
         IsShowBanner = true;
         // WillShow stays false until AndroidSdkResult reports that the banner was closed.
@@ -156,6 +166,8 @@ public class YAdsController : MonoBehaviour
         AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
         jo.Call("closeBannerAd");
+        jo.Dispose();
+        jc.Dispose();
         IsShowBanner = false;
     }
 
@@ -270,5 +282,7 @@ public class YAdsController : MonoBehaviour
         AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
         jo.Call("setBannerRefreshDelay", time);
+        jo.Dispose();
+        jc.Dispose();
     }
 }
