@@ -9,9 +9,9 @@ namespace Unity
         /// </summary>
         public static void _ReadStructSyncListVehicleTransform_RCC_UNetNetwork(UnityEngine.Networking.NetworkReader reader, RCC_UNetNetwork.SyncListVehicleTransform value)
         {
-            ushort num = reader.ReadUInt16();
+            ushort count = reader.ReadUInt16();
             value.Clear();
-            for (ushort index = 0; (int)index < (int)num; ++index)
+            for (ushort index = 0; index < count; ++index)
                 value.AddInternal(value.DeserializeItem(reader));
         }
 
@@ -21,8 +21,8 @@ namespace Unity
             // count, and the receiver reads fewer items than the sender wrote.
             ushort count = (ushort)value.Count;
             writer.Write(count);
-            for (ushort index = 0; (int)index < (int)count; ++index)
-                value.SerializeItem(writer, value.GetItem((int)index));
+            for (ushort index = 0; index < count; ++index)
+                value.SerializeItem(writer, value.GetItem(index));
         }
 
         /// <summary>
@@ -31,9 +31,9 @@ namespace Unity
         /// </summary>
         public static void _ReadStructSyncListVehicleInput_RCC_UNetNetwork(UnityEngine.Networking.NetworkReader reader, RCC_UNetNetwork.SyncListVehicleInput value)
         {
-            ushort num = reader.ReadUInt16();
+            ushort count = reader.ReadUInt16();
             value.Clear();
-            for (ushort index = 0; (int)index < (int)num; ++index)
+            for (ushort index = 0; index < count; ++index)
                 value.AddInternal(value.DeserializeItem(reader));
         }
 
@@ -41,8 +41,8 @@ namespace Unity
         {
             ushort count = (ushort)value.Count;
             writer.Write(count);
-            for (ushort index = 0; (int)index < (int)count; ++index)
-                value.SerializeItem(writer, value.GetItem((int)index));
+            for (ushort index = 0; index < count; ++index)
+                value.SerializeItem(writer, value.GetItem(index));
         }
 
         /// <summary>
@@ -59,10 +59,9 @@ namespace Unity
             {
                 // For arrays over 65535 elements the written count wraps while the loop still
                 // writes every element, so the reader desyncs on the remaining bytes.
-                ushort length = (ushort)value.Length;
-                writer.Write(length);
-                for (ushort index = 0; (int)index < value.Length; ++index)
-                    writer.Write(value[(int)index]);
+                writer.Write((ushort)value.Length);
+                for (ushort index = 0; index < value.Length; ++index)
+                    writer.Write(value[index]);
             }
         }
 
@@ -72,14 +71,14 @@ namespace Unity
         /// </summary>
         public static float[] _ReadArraySingle_None(UnityEngine.Networking.NetworkReader reader)
         {
-            int length = (int)reader.ReadUInt16();
+            int length = reader.ReadUInt16();
             if (length == 0)
                 return new float[0];
-            float[] numArray = new float[length];
+            float[] array = new float[length];
             int index = 0;
             while (index < length)
-                numArray[index++] = reader.ReadSingle();
-            return numArray;
+                array[index++] = reader.ReadSingle();
+            return array;
         }
 
         /// <summary>
@@ -88,9 +87,9 @@ namespace Unity
         /// </summary>
         public static void _ReadStructSyncListVehicleConfigurations_RCC_UNetNetwork(UnityEngine.Networking.NetworkReader reader, RCC_UNetNetwork.SyncListVehicleConfigurations value)
         {
-            ushort num = reader.ReadUInt16();
+            ushort count = reader.ReadUInt16();
             value.Clear();
-            for (ushort index = 0; (int)index < (int)num; ++index)
+            for (ushort index = 0; index < count; ++index)
                 value.AddInternal(value.DeserializeItem(reader));
         }
 
@@ -98,15 +97,15 @@ namespace Unity
         {
             ushort count = (ushort)value.Count;
             writer.Write(count);
-            for (ushort index = 0; (int)index < (int)count; ++index)
-                value.SerializeItem(writer, value.GetItem((int)index));
+            for (ushort index = 0; index < count; ++index)
+                value.SerializeItem(writer, value.GetItem(index));
         }
 
         public static void _ReadStructSyncListVehicleLights_RCC_UNetNetwork(UnityEngine.Networking.NetworkReader reader, RCC_UNetNetwork.SyncListVehicleLights value)
         {
-            ushort num = reader.ReadUInt16();
+            ushort count = reader.ReadUInt16();
             value.Clear();
-            for (ushort index = 0; (int)index < (int)num; ++index)
+            for (ushort index = 0; index < count; ++index)
                 value.AddInternal(value.DeserializeItem(reader));
         }
 
@@ -114,8 +113,8 @@ namespace Unity
         {
             ushort count = (ushort)value.Count;
             writer.Write(count);
-            for (ushort index = 0; (int)index < (int)count; ++index)
-                value.SerializeItem(writer, value.GetItem((int)index));
+            for (ushort index = 0; index < count; ++index)
+                value.SerializeItem(writer, value.GetItem(index));
         }
 
         /// <summary>
@@ -221,7 +220,7 @@ namespace Unity
                 semiAutomaticGear = reader.ReadBoolean(),
                 fuelInput = reader.ReadSingle(),
                 engineRunning = reader.ReadBoolean(),
-                cambers = Unity.GeneratedNetworkCode._ReadArraySingle_None(reader),
+                cambers = _ReadArraySingle_None(reader),
                 applyEngineTorqueToExtraRearWheelColliders = reader.ReadBoolean(),
                 wheelTypeChoise = (RCC_CarControllerV3.WheelType)reader.ReadInt32(),
                 biasedWheelTorque = reader.ReadSingle(),
@@ -271,10 +270,9 @@ namespace Unity
             }
             else
             {
-                ushort length = (ushort)value.Length;
-                writer.Write(length);
-                for (ushort index = 0; (int)index < value.Length; ++index)
-                    writer.Write(value[(int)index]);
+                writer.Write((ushort)value.Length);
+                for (ushort index = 0; index < value.Length; ++index)
+                    writer.Write(value[index]);
             }
         }
 
@@ -290,7 +288,7 @@ namespace Unity
             writer.Write(value.semiAutomaticGear);
             writer.Write(value.fuelInput);
             writer.Write(value.engineRunning);
-            Unity.GeneratedNetworkCode.WriteSingleArray(writer, value.cambers);
+            WriteSingleArray(writer, value.cambers);
             writer.Write(value.applyEngineTorqueToExtraRearWheelColliders);
             writer.Write((int)value.wheelTypeChoise);
             writer.Write(value.biasedWheelTorque);
