@@ -1,6 +1,5 @@
 namespace Unity
 {
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
     public class GeneratedNetworkCode
     {
         /// <summary>
