@@ -242,7 +242,7 @@ public class YAdsController : MonoBehaviour
         using (AndroidJavaClass uplayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
             using (AndroidJavaObject currentActivity = uplayer.GetStatic<AndroidJavaObject>("currentActivity"))
-            using (AndroidJavaObject applicationContext = currentActivity.Call<AndroidJavaObject>("getApplicationContext", new object[] { }))
+            using (AndroidJavaObject applicationContext = currentActivity.Call<AndroidJavaObject>("getApplicationContext"))
             {
                 packageName = applicationContext.Call<string>("getPackageName");
             }
